@@ -35,7 +35,7 @@
                   if (skillEffect.PrimaryRole == SkillEffect.PerkRole.Personal || skillEffect.SecondaryRole == SkillEffect.PerkRole.Personal)
                   {
                       int characterSkillValue = character.GetSkillValue(skill) + extraSkillValue;
-                      float effectBonus = skillEffect.PrimaryRole == SkillEffect.PerkRole.Personal ? skillEffect.PrimaryBonus : skillEffect.SecondaryBonus;
+                      float effectBonus = (isBonusPositive ? 1 : -1) * (skillEffect.PrimaryRole == SkillEffect.PerkRole.Personal ? skillEffect.PrimaryBonus : skillEffect.SecondaryBonus);
                       if (skillEffect.IncrementType == SkillEffect.EffectIncrementType.Add)
                       {
                           stat.Add(effectBonus * characterSkillValue, n, null);

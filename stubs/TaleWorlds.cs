@@ -12,7 +12,7 @@ namespace TaleWorlds.MountAndBlade
     {
         protected virtual void OnSubModuleLoad() { }
 
-        // The game's part: create the submodule by name, load it.
+        // The game's part.
         public static void Load(string typeName) => ((MBSubModuleBase)Activator.CreateInstance(Type.GetType(typeName, true))).OnSubModuleLoad();
     }
 }
@@ -62,7 +62,6 @@ namespace Helpers
 {
     public static class SkillHelper
     {
-        // Troops get nothing here: the mod adds that.
         public static void AddSkillBonusForCharacter(SkillObject skill, SkillEffect skillEffect, CharacterObject character, ref ExplainedNumber stat, bool isBonusPositive = true, int extraSkillValue = 0) { }
     }
 }

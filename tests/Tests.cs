@@ -13,13 +13,13 @@ public class SkillBonusTests
 {
     static SkillBonusTests() => MBSubModuleBase.Load("EnableUnitSkills.EUSSubModule, EnableUnitSkills");
 
-    static ExplainedNumber Stat(EffectIncrementType type = default, PerkRole primary = PerkRole.Personal, PerkRole secondary = default, Hero? hero = null)
+    static ExplainedNumber Stat(EffectIncrementType type = default, PerkRole primary = PerkRole.Personal, PerkRole secondary = default, Hero? hero = null, bool positive = true)
     {
         var skill = new SkillObject();
         var troop = new CharacterObject { HeroObject = hero, Skills = { [skill] = 90 } };
         var stat = new ExplainedNumber();
         var effect = new SkillEffect { PrimaryRole = primary, SecondaryRole = secondary, PrimaryBonus = 0.5f, SecondaryBonus = 2, IncrementType = type };
-        SkillHelper.AddSkillBonusForCharacter(skill, effect, troop, ref stat, true, 10);
+        SkillHelper.AddSkillBonusForCharacter(skill, effect, troop, ref stat, positive, 10);
         return stat;
     }
 
@@ -27,6 +27,7 @@ public class SkillBonusTests
     public void TroopGetsPersonalBonus()
     {
         Assert.Equal(50, Stat().Sum);
+        Assert.Equal(-50, Stat(positive: false).Sum);
         Assert.Equal(0.5f, Stat(EffectIncrementType.AddFactor).Factor);
     }
 
