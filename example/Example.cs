@@ -14,4 +14,4 @@ var stat = new ExplainedNumber();
 SkillHelper.AddSkillBonusForCharacter(skill, effect, troop, ref stat);
 effect.IncrementType = SkillEffect.EffectIncrementType.AddFactor;
 SkillHelper.AddSkillBonusForCharacter(skill, effect, troop, ref stat);
-Console.WriteLine($"flat bonus {stat.Sum}, factor {stat.Factor} (+{stat.Factor * 100}%)");
+Console.WriteLine($"flat bonus {stat.Sum}, factor {stat.Factor}");
