@@ -15,16 +15,16 @@
               // GetMethod by name finds only a public method; if it is renamed, made non-public or
               // overloaded, target is null or lookup throws and the patch fails at load.
               var target = typeof(Helpers.SkillHelper).GetMethod("AddSkillBonusForCharacter");
-              var original = typeof(EUSSubModule).GetMethod("onNull");
+              var postfix = typeof(EUSSubModule).GetMethod("Postfix");
               var harmony = new Harmony("mod.enableunitskills");
-              harmony.Patch(original: target, postfix: new HarmonyMethod(original));
+              harmony.Patch(original: target, postfix: new HarmonyMethod(postfix));
           }
 
           /// <summary>
           /// Harmony postfix: parameters must match the patched method's names, and stat must be
           /// ref so the bonus reaches the caller.
           /// </summary>
-          public static void onNull(SkillObject skill, SkillEffect skillEffect, CharacterObject character, ref ExplainedNumber stat, bool isBonusPositive = true, int extraSkillValue = 0)
+          public static void Postfix(SkillObject skill, SkillEffect skillEffect, CharacterObject character, ref ExplainedNumber stat, bool isBonusPositive = true, int extraSkillValue = 0)
           {
               var n = new TextObject("{=UxAl9iyi}Personal");
               var hero = character?.HeroObject;
