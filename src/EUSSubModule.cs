@@ -27,10 +27,9 @@
           public static void Postfix(SkillObject skill, SkillEffect skillEffect, CharacterObject character, ref ExplainedNumber stat, bool isBonusPositive = true, int extraSkillValue = 0)
           {
               var n = new TextObject("{=UxAl9iyi}Personal");
-              var hero = character?.HeroObject;
               // Heroes are skipped because the patched method already handles them; only non-hero
               // troops get the bonus here.
-              if (character != null && hero == null)
+              if (character != null && character.HeroObject == null)
               {
                   if (skillEffect.PrimaryRole == SkillEffect.PerkRole.Personal || skillEffect.SecondaryRole == SkillEffect.PerkRole.Personal)
                   {
