@@ -26,7 +26,7 @@
           /// </summary>
           public static void Postfix(SkillObject skill, SkillEffect skillEffect, CharacterObject character, ref ExplainedNumber stat, bool isBonusPositive = true, int extraSkillValue = 0)
           {
-              var n = new TextObject("{=UxAl9iyi}Personal");
+              var description = new TextObject("{=UxAl9iyi}Personal");
               // Heroes are skipped because the patched method already handles them; only non-hero
               // troops get the bonus here.
               if (character != null && character.HeroObject == null)
@@ -37,13 +37,13 @@
                       float effectBonus = (isBonusPositive ? 1 : -1) * (skillEffect.PrimaryRole == SkillEffect.PerkRole.Personal ? skillEffect.PrimaryBonus : skillEffect.SecondaryBonus);
                       if (skillEffect.IncrementType == SkillEffect.EffectIncrementType.Add)
                       {
-                          stat.Add(effectBonus * characterSkillValue, n, null);
+                          stat.Add(effectBonus * characterSkillValue, description, null);
                       }
                       else if (skillEffect.IncrementType == SkillEffect.EffectIncrementType.AddFactor)
                       {
                           // Percentage bonus: effectBonus 0.5 at skill 100 gives factor 0.5, i.e.
                           // +50%.
-                          stat.AddFactor(effectBonus * characterSkillValue * 0.01f, n);
+                          stat.AddFactor(effectBonus * characterSkillValue * 0.01f, description);
                       }
                   }
               }
